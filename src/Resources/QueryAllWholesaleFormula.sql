@@ -1,0 +1,21 @@
+SELECT TOT.Store, ITM.Brand, ITM.Category, ITM.ItemType, ITM.ItemNo, ITM.Price, @MAINPIVOTSELECT@cast(TOT.SaldoAkhir as int) AS Total
+FROM (SELECT [No_] AS ItemNo, [Brand] AS Brand, [Category] AS Category, [Item Type] AS ItemType, [Unit Price] AS Price
+      FROM [@COMPANY@$Item]) ITM
+INNER JOIN (SELECT MOV.Store, MOV.ItemNo, SUM(MOV.Qty) AS SaldoAkhir
+      FROM (SELECT [Location Code] AS Store, [Item No_] AS ItemNo, [Quantity] AS Qty
+      FROM [@COMPANY@$Item Ledger Entry]
+      WHERE [Posting Date] <= '@ASOFDATE@'
+      UNION ALL
+      SELECT [Location Code], [No_], -[Outstanding Quantity]
+      FROM [@COMPANY@$Sales Line Mirror]
+      WHERE [Shipment Date] >= '@HMINUS30@' AND [Shipment Date] <= '@ASOFDATE@') MOV
+      GROUP BY MOV.Store, MOV.ItemNo) TOT ON TOT.ItemNo = ITM.ItemNo
+LEFT JOIN (SELECT [Location Code] AS Store, [Item No_] AS ItemNo, [Variant Code] AS VariantCode, [Quantity] AS Qty
+      FROM [@COMPANY@$Item Ledger Entry]
+      WHERE [Posting Date] <= '@ASOFDATE@'
+      UNION ALL
+      SELECT [Location Code], [No_], [Variant Code], -[Outstanding Quantity]
+      FROM [@COMPANY@$Sales Line Mirror]
+      WHERE [Shipment Date] >= '@HMINUS30@' AND [Shipment Date] <= '@ASOFDATE@') SRC
+      PIVOT (SUM(Qty) FOR VariantCode IN (@VARIANTCODES@)) MAINPIVOT ON MAINPIVOT.Store = TOT.Store AND MAINPIVOT.ItemNo = ITM.ItemNo
+WHERE ITM.ItemNo IS NOT NULL AND ITM.Category <> 'GWP'@TRIMZERO@
