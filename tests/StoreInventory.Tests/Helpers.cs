@@ -39,7 +39,7 @@ namespace StoreInventory.Tests
                 UiApp.Find(dialog, "txtID_Company1").Text = "DEMO";
             });
             app.Click(dialog, "simpleButton1");
-            app.WaitFor(f => f is FormMain && Application.OpenForms.Count == 1);
+            app.WaitFor(f => f is FormMain && f.Enabled && Application.OpenForms.Count == 1);
             return app;
         }
 
@@ -154,6 +154,10 @@ namespace StoreInventory.Tests
             Form box = WaitFor(f => f.GetType().Name == "MessageBoxForm");
             string caption = Do(() => box.Text);
             Do(() => box.Close());
+            // Let the code after the message box run before the test goes on.
+            while (Do(() => Application.OpenForms.Cast<Form>().Contains(box))) Thread.Sleep(50);
+            Thread.Sleep(100);
+            Do(() => { });
             return caption;
         }
 
