@@ -335,7 +335,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (GridControl == null) return;
             GridControl.ReadOnly = !OptionsBehavior.Editable;
             GridControl.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
-            if (Appearance.FocusedRow.Options.UseBackColor) GridControl.DefaultCellStyle.SelectionBackColor = Appearance.FocusedRow.BackColor;
+            if (Appearance.FocusedRow.Options.UseBackColor)
+            {
+                GridControl.DefaultCellStyle.SelectionBackColor = Appearance.FocusedRow.BackColor;
+                GridControl.DefaultCellStyle.SelectionForeColor = GridControl.DefaultCellStyle.ForeColor;
+            }
             if (ColumnPanelRowHeight > 0) GridControl.ColumnHeadersHeight = ColumnPanelRowHeight;
         }
 
