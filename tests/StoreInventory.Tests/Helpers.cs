@@ -39,7 +39,8 @@ namespace StoreInventory.Tests
                 UiApp.Find(dialog, "txtID_Company1").Text = "DEMO";
             });
             app.Click(dialog, "simpleButton1");
-            app.WaitFor(f => f is FormMain && f.Enabled && Application.OpenForms.Count == 1);
+            // The window is ready once it has filled its Channel type list, the last thing it does after OK.
+            app.WaitFor(f => f is FormMain && ((ComboBox)UiApp.Find(f, "cmbChannelType")).SelectedIndex == 1);
             return app;
         }
 

@@ -36,6 +36,13 @@ namespace StoreInventory.Tests
             app.Click(form, "btnSave");
         }
 
+        /// <summary>Closes the message that a pattern was saved, once the form has gone back to read-only.</summary>
+        private static void PatternSaved(UiApp app, Form form)
+        {
+            Assert.Equal("Information", app.CloseMessageBox());
+            app.WaitFor(f => f == form && !UiApp.Find(f, "btnSave").Enabled);
+        }
+
         private static DataTable Calculate(UiApp app, Form form)
         {
             app.Do(() => ((TabControl)UiApp.Find(form, "xtraTabControl1")).SelectedIndex = 1);
@@ -61,7 +68,7 @@ namespace StoreInventory.Tests
                     ((ComboBox)UiApp.Find(form, "glLocationSrc")).Items.Cast<DataRowView>().Select(r => r["Code"].ToString()).ToArray()));
 
                 SavePattern(app, form, "btnNew", "A100", 8, 3, 0, 4, 0, 0, 0);
-                Assert.Equal("Information", app.CloseMessageBox());
+                PatternSaved(app, form);
                 Assert.Equal("A100 S01 8 3 0 4", string.Join(" ", db.Query("SELECT * FROM [DEMO$Replenishment Pattern Item]").Rows[0].ItemArray.Take(6)));
 
                 // S lacks 3 and the source has 50; M is at its pattern; XL lacks 4 and the source has 2.
@@ -99,7 +106,7 @@ namespace StoreInventory.Tests
                     .Invoke(UiApp.Find(form, "dgvPatItem"), new object[] { EventArgs.Empty }));
                 Assert.Equal("A100", app.Do(() => UiApp.Find(form, "txtItem").Text));
                 SavePattern(app, form, "btnEdit", null, 10);
-                Assert.Equal("Information", app.CloseMessageBox());
+                PatternSaved(app, form);
 
                 // Cancel writes nothing.
                 app.Click(form, "btnNew");
