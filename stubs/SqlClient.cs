@@ -59,8 +59,6 @@ namespace System.Data.SqlClient
 
     public class SqlCommand : IDisposable
     {
-        public SqlCommand() { }
-
         public SqlCommand(string cmdText, SqlConnection connection)
         {
             CommandText = cmdText;
