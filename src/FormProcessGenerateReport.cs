@@ -64,7 +64,9 @@ namespace StoreInventory
             catch (Exception ex)
             {
                 MessageBox.Show("Failed to connect to database!\n\rError: " + ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                isProcessDone = true;
                 this.Close();
+                return;
             }
 
             this.Cursor = Cursors.WaitCursor;
@@ -211,11 +213,18 @@ namespace StoreInventory
             cmd.CommandTimeout = 10000;
             cmd.Parameters.AddWithValue("@ItemFilter", (object)ItemFilter ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@ChannelType", (object)ChannelType ?? DBNull.Value);
-            SqlDataReader dataReader = cmd.ExecuteReader();
-
-            Global.dtGenerateResult.Load(dataReader);
-
-            SQLConn.Close();
+            try
+            {
+                using (SqlDataReader dataReader = cmd.ExecuteReader())
+                {
+                    Global.dtGenerateResult.Load(dataReader);
+                }
+            }
+            finally
+            {
+                cmd.Dispose();
+                SQLConn.Close();
+            }
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
@@ -227,6 +236,7 @@ namespace StoreInventory
             this.Cursor = Cursors.Default;
             isProcessDone = true;
             _timer.Stop();
+            if (e.Error != null) MessageBox.Show("Failed to generate report!\n\rError: " + e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             this.Close();
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -81,6 +82,27 @@ INSERT INTO [DEMO$Item Ledger Entry] VALUES
             TestDb db = new TestDb();
             db.Exec(Data);
             Assert.Equal("960:A100=50/40/90 S01:A100=5/3/8 S01:B200=2/0/2 S01:C300=0/0/0", Rows(Report("ALL", "")));
+        }
+
+        [Fact]
+        public void AFailedQueryOrConnectionIsShownOnceAndTheFormCloses()
+        {
+            TestDb db = new TestDb();
+            db.Exec(Data);
+            FailedReport("X"); // company X has no tables: the query fails in the background
+            Directory.Delete(Path.Combine(db.Folder, "data"), true);
+            FailedReport("DEMO"); // no database: the connection fails when the form loads
+        }
+
+        private static void FailedReport(string company)
+        {
+            using (UiApp app = new UiApp(() => new Form()))
+            {
+                Func<DialogResult> closed = app.ShowDialog(() => new FormProcessGenerateReport("2026-12-13", "2026-12-07",
+                    "2026-11-13", "1", "S01", "S01", "", new List<string> { "S", "M" }, company));
+                Assert.Equal("Error", app.CloseMessageBox());
+                closed();
+            }
         }
 
         [Fact]
