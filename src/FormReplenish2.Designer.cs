@@ -175,7 +175,7 @@ namespace StoreInventory
             dgvPatItemView.OptionsView.ColumnAutoWidth = false;
             dgvPatItemView.OptionsView.ShowFooter = true;
             dgvPatItemView.OptionsView.ShowGroupPanel = false;
-            dgvPatItemView.Click += dgvResultView_Click;
+            dgvPatItemView.Click += dgvPatItemView_Click;
             // 
             // panel2
             // 

@@ -352,7 +352,7 @@ namespace StoreInventory
             txtPat7.Text = row[7].ToString();
         }
 
-        private void dgvResultView_Click(object sender, EventArgs e)
+        private void dgvPatItemView_Click(object sender, EventArgs e)
         {
             loadText();
         }
