@@ -51,8 +51,7 @@ namespace StoreInventory
             try
             {
                 ConnectionStringSettingsCollection settings = ConfigurationManager.ConnectionStrings;
-                string connString = settings["STOREINV"].ConnectionString;
-                string ConnectionString = connString;
+                string ConnectionString = settings["STOREINV"].ConnectionString;
 
                 ConnectionString = ConnectionString.Replace("[password]", FormMain.cPassword);
                 ConnectionString = ConnectionString.Replace("[userid]", FormMain.cUserId);

@@ -367,7 +367,6 @@ namespace StoreInventory
             selectedWarehouse = glLocationSrc.EditValue.ToString();
 
             // copy generated table result
-            dtFilterResult = new DataTable();
             dtFilterResult = Global.dtGenerateResult.Copy();
             // Remove some columns
             dtFilterResult.Columns.Remove("Brand");
@@ -377,8 +376,7 @@ namespace StoreInventory
             dtFilterResult.Columns.Remove("Total");
 
             // join pattern item with generated result
-            DataTable dt = new DataTable();
-            dt = Global.JoinTwoDataTablesOnOneColumn(dtPatternItem, dtFilterResult,
+            DataTable dt = Global.JoinTwoDataTablesOnOneColumn(dtPatternItem, dtFilterResult,
                 "ItemNo", Global.JoinType.Left);
 
             // get warehouse item
@@ -420,7 +418,6 @@ namespace StoreInventory
             }
 
             // join with warehouse item
-            dtJoinWithWH = new DataTable();
             dtJoinWithWH = Global.JoinTwoDataTablesOnOneColumn(dt, dtPopulateWh,
                 "ItemNo", Global.JoinType.Left);
             // replace empty data with 0
@@ -485,7 +482,6 @@ namespace StoreInventory
 
         private void dgvCalcView_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
-            DevExpress.XtraGrid.Views.Grid.GridView View = sender as DevExpress.XtraGrid.Views.Grid.GridView;
             if (e.RowHandle == dgvCalcView.FocusedRowHandle)
             {
                 for (int i = 0; i < 4; i++)
