@@ -11,7 +11,7 @@ namespace StoreInventory
     /// </summary>
     public class FormSelectDB : DevExpress.XtraEditors.XtraForm
     {
-        private SimpleButton simpleButton1;
+        private SimpleButton btnOK;
         private LabelControl labelControl9;
         private LabelControl labelControl1;
         private LabelControl labelControl2;
@@ -77,7 +77,7 @@ namespace StoreInventory
             this.InitializeComponent();
         }
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             // An empty box is filled with the default list before the check, so empty input never
             // fails the check.
@@ -87,8 +87,8 @@ namespace StoreInventory
             }
             // This counts the commas. The default gives 5: Split returns six entries, and the
             // first and fifth are empty. A single name with no comma gives 0 and is rejected.
-            int num = this.txtChType.Text.Split(new char[] { ',' }).Length - 1;
-            if (num <= 0)
+            int commaCount = this.txtChType.Text.Split(new char[] { ',' }).Length - 1;
+            if (commaCount <= 0)
             {
                 // The dialog stays open because DialogResult is left unset, and nothing in Global
                 // has changed yet.
@@ -188,7 +188,7 @@ namespace StoreInventory
 
         private void InitializeComponent()
         {
-            this.simpleButton1 = new SimpleButton();
+            this.btnOK = new SimpleButton();
             this.labelControl9 = new LabelControl();
             this.labelControl1 = new LabelControl();
             this.labelControl2 = new LabelControl();
@@ -278,14 +278,14 @@ namespace StoreInventory
             this.panel1.SuspendLayout();
             this.txtChType.Properties.BeginInit();
             base.SuspendLayout();
-            this.simpleButton1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.simpleButton1.Location = new System.Drawing.Point(169, 0x60);
-            this.simpleButton1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Size = new System.Drawing.Size(0x57, 0x1c);
-            this.simpleButton1.TabIndex = 0;
-            this.simpleButton1.Text = "OK";
-            this.simpleButton1.Click += new EventHandler(this.simpleButton1_Click);
+            this.btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnOK.Location = new System.Drawing.Point(169, 0x60);
+            this.btnOK.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(0x57, 0x1c);
+            this.btnOK.TabIndex = 0;
+            this.btnOK.Text = "OK";
+            this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.labelControl9.Location = new System.Drawing.Point(30, 0x19);
             this.labelControl9.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.labelControl9.Name = "labelControl9";
@@ -647,7 +647,7 @@ namespace StoreInventory
             this.panel1.Controls.Add(this.txtChType);
             this.panel1.Controls.Add(this.labelControl25);
             this.panel1.Controls.Add(this.comboBox1);
-            this.panel1.Controls.Add(this.simpleButton1);
+            this.panel1.Controls.Add(this.btnOK);
             this.panel1.Controls.Add(this.btnCancel);
             this.panel1.Dock = DockStyle.Top;
             this.panel1.Location = new System.Drawing.Point(0, 0);

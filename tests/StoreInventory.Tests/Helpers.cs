@@ -38,7 +38,7 @@ namespace StoreInventory.Tests
                 UiApp.Find(dialog, "txtID_Database").Text = "DEMO";
                 UiApp.Find(dialog, "txtID_Company1").Text = "DEMO";
             });
-            app.Click(dialog, "simpleButton1");
+            app.Click(dialog, "btnOK");
             // The window is ready once it has filled its Channel type list, the last thing it does after OK.
             app.WaitFor(f => f is FormMain && ((ComboBox)UiApp.Find(f, "cmbChannelType")).SelectedIndex == 1);
             return app;

@@ -45,7 +45,7 @@ namespace StoreInventory.Tests
                     UiApp.Find(dialog, "txtChType").Text = ",Shop,Outlet";
                     ((ComboBox)UiApp.Find(dialog, "comboBox1")).SelectedIndex = 2;
                 });
-                app.Click(dialog, "simpleButton1");
+                app.Click(dialog, "btnOK");
                 Assert.Equal(DialogResult.OK, result());
             }
             foreach (string c in Countries)
@@ -64,7 +64,7 @@ namespace StoreInventory.Tests
                 Func<DialogResult> result = app.ShowDialog(() => new FormSelectDB());
                 Form dialog = app.WaitFor<FormSelectDB>();
                 app.Do(() => UiApp.Find(dialog, "txtChType").Text = "");
-                app.Click(dialog, "simpleButton1");
+                app.Click(dialog, "btnOK");
                 Assert.Equal(DialogResult.OK, result());
             }
             Assert.Equal(",Retail,Wholesale,Event,,Ecomm", Global.ChType);
@@ -84,7 +84,7 @@ namespace StoreInventory.Tests
                     UiApp.Find(dialog, "txtID_Server").Text = "new";
                     UiApp.Find(dialog, "txtChType").Text = "Retail";
                 });
-                app.Click(dialog, "simpleButton1");
+                app.Click(dialog, "btnOK");
                 Assert.Equal("ERROR", app.CloseMessageBox());
                 Assert.True(app.Do(() => dialog.Visible));
                 Assert.Equal("old", Global.ID_DbServer);
