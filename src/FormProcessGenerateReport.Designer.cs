@@ -31,7 +31,7 @@ namespace StoreInventory
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.label1 = new System.Windows.Forms.Label();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
-            this.t2 = new System.Windows.Forms.Label();
+            this.lblElapsedTime = new System.Windows.Forms.Label();
             this.loadingCircle1 = new MRG.Controls.UI.LoadingCircle();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
@@ -60,7 +60,7 @@ namespace StoreInventory
             this.groupControl1.AppearanceCaption.ForeColor = System.Drawing.Color.Gray;
             this.groupControl1.AppearanceCaption.Options.UseFont = true;
             this.groupControl1.AppearanceCaption.Options.UseForeColor = true;
-            this.groupControl1.Controls.Add(this.t2);
+            this.groupControl1.Controls.Add(this.lblElapsedTime);
             this.groupControl1.Controls.Add(this.loadingCircle1);
             this.groupControl1.Controls.Add(this.label1);
             this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -70,16 +70,16 @@ namespace StoreInventory
             this.groupControl1.TabIndex = 1;
             this.groupControl1.Text = "Generating Report";
             // 
-            // t2
+            // lblElapsedTime
             // 
-            this.t2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.t2.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.t2.Location = new System.Drawing.Point(197, 49);
-            this.t2.Name = "t2";
-            this.t2.Size = new System.Drawing.Size(89, 18);
-            this.t2.TabIndex = 3;
-            this.t2.Text = "00:00:00";
-            this.t2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblElapsedTime.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblElapsedTime.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblElapsedTime.Location = new System.Drawing.Point(197, 49);
+            this.lblElapsedTime.Name = "lblElapsedTime";
+            this.lblElapsedTime.Size = new System.Drawing.Size(89, 18);
+            this.lblElapsedTime.TabIndex = 3;
+            this.lblElapsedTime.Text = "00:00:00";
+            this.lblElapsedTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // loadingCircle1
             // 
@@ -128,6 +128,6 @@ namespace StoreInventory
         private System.Windows.Forms.Label label1;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private MRG.Controls.UI.LoadingCircle loadingCircle1;
-        private System.Windows.Forms.Label t2;
+        private System.Windows.Forms.Label lblElapsedTime;
     }
 }

@@ -248,7 +248,7 @@ namespace StoreInventory
         {
             TimeSpan ts = DateTime.Now - _startTime;
             ts = new TimeSpan(ts.Hours, ts.Minutes, ts.Seconds);
-            t2.Text = ts.ToString();
+            lblElapsedTime.Text = ts.ToString();
         }
     }
 }
